@@ -38,7 +38,7 @@ public class HomeScene : MonoBehaviour
 
         // Needs an object tagged FadingController with that component, or this throws.
         GameObject.FindWithTag("FadingController").GetComponent<FadingController>().ViewScene2();
-		StartCoroutine (LoadYourAsyncSceneGallery ());
+		StartCoroutine (Waiting_LoadScene (scene));
 
     }
     private IEnumerator Waiting_LoadScene(string scene)
@@ -58,7 +58,7 @@ public class HomeScene : MonoBehaviour
         }
 
  
-        Application.LoadLevel("Gallery");
+        StartCoroutine(LoadYourAsyncSceneGallery());
 
     }
 	IEnumerator LoadYourAsyncSceneGallery()     
