@@ -137,8 +137,6 @@ namespace UnityEngine
     public class AsyncOperation : YieldInstruction
     {
         public bool isDone, allowSceneActivation;
-
-        public override bool keepWaiting { get { return !isDone; } }
     }
 
     public static class Application
